@@ -1,0 +1,19 @@
+namespace AmplifyColor
+{
+    /// <summary>
+    /// Explicit values keep stored or serialised settings stable if members are reordered.
+    /// </summary>
+    public enum Quality
+    {
+        Mobile = 0,
+        Standard = 1
+    }
+
+    public enum Tonemapping
+    {
+        Disabled = 0,
+        Photographic = 1,
+        FilmicHable = 2,
+        FilmicACES = 3
+    }
+}

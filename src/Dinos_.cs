@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class Dinos_ : MonoBehaviour {
+
+	/// <summary>
+	/// While this object is active, only the first portrait shows; disabling it hides all three.
+	/// </summary>
+	void OnEnable()
+	{
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino1.SetActive (true);
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_Dino2.SetActive (false);
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino3.SetActive (false);
+	}
+	void OnDisable()
+	{
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino1.SetActive (false);
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_Dino2.SetActive (false);
+		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino3.SetActive (false);
+	}
+}
