@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,13 +9,11 @@ public class SplashTests
     [Fact]
     public void SplashCountsLaunchesClearsFlagsAndOpensMenuAfterTwoSeconds()
     {
-        Engine.Reset(Path.GetTempFileName());
+        Game.Fresh();
         PlayerPrefs.SetInt("SceneLoadCount", 4);
         PlayerPrefs.SetInt("RatePopup", 1);
         PlayerPrefs.SetInt("FromWin", 1);
         PlayerPrefs.SetInt("MenuAd", 1);
-        Engine.RegisterScene("Splash", () => new GameObject("Splash").AddComponent<AutoLoadMenuScene>());
-        Engine.RegisterScene("MainMenu", () => new GameObject("Menu"));
         Engine.Load("Splash");
 
         Engine.Run(1.9f);
@@ -33,5 +30,12 @@ public class SplashTests
         Time.timeScale = 1;
         Engine.Run(0.2f);
         Assert.Equal("MainMenu", Engine.Scene);
+    }
+
+    [Fact]
+    public void FirstLaunchCountsOne()
+    {
+        Game.Launch();
+        Assert.Equal(1, PlayerPrefs.GetInt("SceneLoadCount"));
     }
 }

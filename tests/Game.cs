@@ -1,0 +1,57 @@
+using System.IO;
+using System.Linq;
+using UnityEngine;
+
+/// <summary>Plays the game through the start's own scenes and commands, with fresh PlayerPrefs.</summary>
+static class Game
+{
+    public static void Fresh()
+    {
+        Engine.Reset(Path.GetTempFileName());
+        Scenes.Register();
+    }
+
+    /// <summary>Launches (splash, then the menu) with the given saved ints.</summary>
+    public static void Launch(params (string key, int value)[] prefs)
+    {
+        Fresh();
+        foreach ((string key, int value) in prefs)
+        {
+            PlayerPrefs.SetInt(key, value);
+        }
+        Relaunch();
+    }
+
+    /// <summary>A new launch that keeps the PlayerPrefs.</summary>
+    public static void Relaunch()
+    {
+        Engine.Load("Splash");
+        Engine.Run(2.2f);
+    }
+
+    public static void Do(params string[] commands)
+    {
+        foreach (string command in commands)
+        {
+            Commands.Run(command);
+        }
+    }
+
+    public static GameObject Find(string name) { return Engine.Find(name); }
+
+    public static bool Shows(string name) { return Engine.Find(name) != null; }
+
+    public static T Get<T>(string name) { return Engine.Find(name).GetComponent<T>(); }
+
+    public static string Text(string name) { return Get<UILabel>(name).text; }
+
+    public static int Coins { get { return PlayerPrefs.GetInt("TCoins"); } }
+
+    /// <summary>How many printed lines contain the text.</summary>
+    public static int Printed(string text) { return Engine.Printed.Count(l => l.Contains(text)); }
+
+    public static int Clicks { get { return GameObject.FindGameObjectWithTag("Btn").GetComponent<AudioSource>().plays; } }
+
+    /// <summary>The one menu screen that shows.</summary>
+    public static int Screen { get { return Enumerable.Range(0, 6).Single(i => Shows("UI_ScreensAll_" + i)); } }
+}
