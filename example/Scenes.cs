@@ -12,6 +12,7 @@ public static partial class Scenes
         Engine.RegisterScene("Splash", Splash);
         Engine.RegisterScene("MainMenu", MainMenu);
         Engine.RegisterScene("Loading", Loading);
+        Engine.RegisterScene("GamePlay", GamePlay);
     }
 
     static void Splash()
@@ -40,6 +41,7 @@ public static partial class Scenes
         if (parent != null)
         {
             go.transform.parent = parent.transform;
+            go.transform.localPosition = Vector3.zero;
         }
         go.SetActive(active);
         return go;

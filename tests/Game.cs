@@ -29,6 +29,45 @@ static class Game
         Engine.Run(2.2f);
     }
 
+    /// <summary>Opens GamePlay on a level (1 to 20) with the first gun, and presses Hunt.</summary>
+    public static void Hunt(int level, params (string key, int value)[] prefs)
+    {
+        Fresh();
+        PlayerPrefs.SetInt("Amrif", 1);
+        PlayerPrefs.SetInt("SelGun", 1);
+        PlayerPrefs.SetInt("Lev", level - 1);
+        foreach ((string key, int value) in prefs)
+        {
+            PlayerPrefs.SetInt(key, value);
+        }
+        Engine.Load("GamePlay");
+        Engine.Frame();
+        Do("tap Static Hunt");
+    }
+
+    public static Script_Main Main { get { return Script_Main.Script_Main_Reference; } }
+
+    /// <summary>The level's dinosaurs that are out and alive.</summary>
+    public static GameObject[] Dinos(int level)
+    {
+        return Engine.Objects.Where(o => o.name.StartsWith("L" + level + "-") && o.activeInHierarchy
+            && o.GetComponent<Default_script>() != null && o.GetComponent<Default_script>().Health_ > 0).ToArray();
+    }
+
+    /// <summary>Shoots each dinosaur as it comes, as a player would, until the win screen or the time is up.</summary>
+    public static void Clear(int level, float seconds)
+    {
+        for (float t = 0; t < seconds && !Shows("LevelCmplt_Ui"); t += 0.5f)
+        {
+            // Level 9's dinosaur walks on while the targets are shot.
+            foreach (GameObject dino in Dinos(level).Where(d => d.name != "L9-Dinosaur"))
+            {
+                Do("shoot " + dino.name + " 2");
+            }
+            Engine.Run(0.5f);
+        }
+    }
+
     public static void Do(params string[] commands)
     {
         foreach (string command in commands)

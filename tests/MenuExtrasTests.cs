@@ -21,7 +21,7 @@ public class MenuExtrasTests
         float paused = Game.Get<UISprite>("Loadbar").fillAmount;
         Assert.True(System.Math.Abs(paused - 0.42f) < 0.01f || System.Math.Abs(paused - 0.84f) < 0.01f, "fill " + paused);
         Engine.Run(3f);
-        Assert.Contains(Engine.Printed, l => l.Contains("GamePlay"));
+        Assert.Equal("GamePlay", Engine.Scene);
     }
 
     [Fact]

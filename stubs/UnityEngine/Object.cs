@@ -99,9 +99,11 @@ namespace UnityEngine
             return found.ToArray();
         }
 
-        public T AddComponent<T>() where T : Component, new()
+        public T AddComponent<T>() where T : Component, new() { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(System.Type componentType)
         {
-            T c = new T();
+            Component c = (Component)System.Activator.CreateInstance(componentType);
             c.gameObject = this;
             components.Add(c);
             Engine.Added(c);
