@@ -25,9 +25,8 @@ public class Lev9_Script : MonoBehaviour {
 
 
 		GetComponent<Script_Main> ().GrassEnvi.SetActive (true);
-		// Uses spawn point 6, the same index as level 7.
-		GetComponent<Script_Main> ().Player_ref.transform.position = GetComponent<Script_Main> ().Places [6].transform.position;
-		GetComponent<Script_Main> ().Player_ref.transform.rotation = GetComponent<Script_Main> ().Places [6].transform.rotation;
+		GetComponent<Script_Main> ().Player_ref.transform.position = GetComponent<Script_Main> ().Places [8].transform.position;
+		GetComponent<Script_Main> ().Player_ref.transform.rotation = GetComponent<Script_Main> ().Places [8].transform.rotation;
 		GetComponent<Script_Main> ().Player_ref.GetComponent<playerrotate> ().enabled=true;
 		GetComponent<Script_Main> ().Player_ref.transform.GetChild (0).transform.GetChild (0).transform.GetComponent<camerarotate> ().enabled = true;
 		Dinosaur.SetActive (true);

@@ -697,7 +697,7 @@ public class Ui_Scripts : MonoBehaviour
 
     /// <summary>
     /// Handles only guns 1 to 13. Gun 0 has no branch, so on gun 0 only the click sound runs. Each
-    /// branch changes TCoins by its listed amount, sets that gun's unlock key to 1, hides the buy
+    /// branch takes its listed price off TCoins, sets that gun's unlock key to 1, hides the buy
     /// and video buttons, and then calls unlockguns.
     /// </summary>
     public void Buy_weapon()
@@ -706,7 +706,7 @@ public class Ui_Scripts : MonoBehaviour
         {
             // Prices grow with the index, for example 5000 for AllGuns_[1] and 16000 for
             // AllGuns_[13]. Nothing here checks the current TCoins balance first.
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 5000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 5000));
             PlayerPrefs.SetInt("Pdr", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -717,7 +717,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[2].activeSelf)//shot
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 6000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 6000));
             PlayerPrefs.SetInt("Shot2", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -727,7 +727,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[3].activeSelf)//smg
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 7500));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 7500));
             PlayerPrefs.SetInt("Smg", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -737,7 +737,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[4].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 8500));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 8500));
             PlayerPrefs.SetInt("Shot", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -747,7 +747,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[5].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 10000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 10000));
             PlayerPrefs.SetInt("Sniper", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -757,7 +757,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[6].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 12000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 12000));
             PlayerPrefs.SetInt("Thumper", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -767,7 +767,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[7].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 13000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 13000));
             PlayerPrefs.SetInt("Minigun", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -777,7 +777,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[8].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 13500));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 13500));
             PlayerPrefs.SetInt("M64c", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -787,7 +787,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[9].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 14000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 14000));
             PlayerPrefs.SetInt("Qk", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -797,7 +797,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[10].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 14500));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 14500));
             PlayerPrefs.SetInt("Cq16", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -807,7 +807,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[11].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 15000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 15000));
             PlayerPrefs.SetInt("Slugger", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -817,7 +817,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[12].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 15500));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 15500));
             PlayerPrefs.SetInt("Carbine", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);
@@ -827,7 +827,7 @@ public class Ui_Scripts : MonoBehaviour
         }
         else if (AllGuns_[13].activeSelf)
         {
-            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") + 16000));
+            PlayerPrefs.SetInt("TCoins", (PlayerPrefs.GetInt("TCoins") - 16000));
             PlayerPrefs.SetInt("Scrifle", 1);
             ureGunselectionWrong = true;
             Cost_gun_btn.SetActive(false);

@@ -59,6 +59,8 @@ public class GamePlayTests
         for (int level = 1; level <= 20; level++)
         {
             Game.Hunt(level);
+            // Each level N puts the player at Places[N-1].
+            Assert.Equal(Game.Main.Places[level - 1].transform.position, Game.Find("Player_ref").transform.position);
             Game.Clear(level, 90);
             Assert.True(Game.Shows("LevelCmplt_Ui"), "level " + level);
             Assert.False(Game.Shows("Level_Fail_"), "level " + level);

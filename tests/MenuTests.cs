@@ -172,8 +172,9 @@ public class MenuTests
     [Fact]
     public void BuyingAGunUnlocksIt()
     {
-        Game.Launch(("Bonus", 1));
+        Game.Launch(("Bonus", 1), ("TCoins", 6000));
         Game.Do("tap UI Gun_Selection", "tap GunBtn_1 GunSelect", "tap UI Buy_weapon");
+        Assert.Equal(1000, Game.Coins);
         Assert.Equal(1, PlayerPrefs.GetInt("Pdr"));
         Assert.False(Game.Shows("Cost_gun_btn"));
         Assert.True(Game.Get<Ui_Scripts>("UI").ureGunselectionWrong);
