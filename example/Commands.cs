@@ -16,7 +16,8 @@ public static class Commands
         {
             return;
         }
-        switch (word[0] + "/" + word.Length)
+        // A GUI label may hold spaces.
+        switch (word[0] == "gui" && word.Length > 1 ? "gui" : word[0] + "/" + word.Length)
         {
             case "wait/2":
                 Engine.Run(float.Parse(word[1], CultureInfo.InvariantCulture));
@@ -28,10 +29,7 @@ public static class Commands
                 Engine.Click();
                 Engine.Frame();
                 break;
-            case "gui/2":
-            case "gui/3":
-            case "gui/4":
-            case "gui/5":
+            case "gui":
                 Engine.PressGui(line.Substring(4).Trim());
                 Engine.Frame();
                 break;

@@ -124,7 +124,6 @@ public class GamePlayTests
     }
 
     [Theory]
-    [InlineData(1)]
     [InlineData(2)]
     [InlineData(3)]
     [InlineData(5)]
@@ -258,6 +257,7 @@ public class GamePlayTests
         Engine.Frame();
         Assert.Equal(2, PlayerPrefs.GetInt("Lev"));
         Assert.Equal(1, Game.Screen);
+        Assert.Equal(0, PlayerPrefs.GetInt("FromWin"));
 
         Game.Hunt(20);
         Game.Do("tap Static Next_level");

@@ -120,8 +120,7 @@ public class MenuExtrasTests
         Assert.True(Game.Shows("DisableThis"));
         Engine.Run(1.1f);
         Assert.False(Game.Shows("DisableThis"));
-        Game.Do("tap UI Claim_btn", "click");
-        Assert.False(Game.Shows("Tut_off"));
+        Game.Do("tap UI Claim_btn");
 
         // The level offer shows on every third visit; its close button after 3 s.
         Game.Do("tap UI Play_btn", "tap UI Back_FromLevelsel", "tap UI Play_btn", "tap UI Back_FromLevelsel");

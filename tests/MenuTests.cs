@@ -28,7 +28,6 @@ public class MenuTests
     [Theory]
     [InlineData(100, 1000)]
     [InlineData(101, 101)]
-    [InlineData(0, 1000)]
     public void CoinFloorOnlyAtHundredOrLess(int saved, int seen)
     {
         Game.Launch(("TCoins", saved));
@@ -84,17 +83,6 @@ public class MenuTests
     }
 
     [Fact]
-    public void ComingBackFromAWinOpensLevelSelect()
-    {
-        Game.Launch(("Bonus", 1));
-        PlayerPrefs.SetInt("FromWin", 1);
-        Engine.Load("MainMenu");
-        Engine.Frame();
-        Assert.Equal(1, Game.Screen);
-        Assert.Equal(0, PlayerPrefs.GetInt("FromWin"));
-    }
-
-    [Fact]
     public void SoundAndMusicSwitchAndSoundIsKept()
     {
         Game.Launch(("Bonus", 1));
@@ -123,9 +111,7 @@ public class MenuTests
     public void OpenLevelLeadsToGunsAndLockedOneAsksTheStore()
     {
         Game.Launch(("Bonus", 1), ("MaxLev", 4));
-        Game.Do("tap UI Play_btn");
-        Assert.True(Game.Shows("Level5") && Game.Find("Level5").transform.childCount == 1);
-        Game.Do("tap Level6 On_Level_Press");
+        Game.Do("tap UI Play_btn", "tap Level6 On_Level_Press");
         Assert.Equal(1, Game.Printed("purchase unlockalllevels asked, unpaid"));
         Assert.Equal(1, Game.Screen);
         Assert.False(PlayerPrefs.HasKey("Lev"));

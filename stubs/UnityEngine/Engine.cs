@@ -83,7 +83,7 @@ namespace UnityEngine
             for (int i = (int)Math.Round(seconds / FrameTime); i > 0; i--) Frame();
         }
 
-        public static IEnumerable<GameObject> Objects { get { return objects.Where(o => !o.destroyed); } }
+        public static IEnumerable<GameObject> Objects { get { return objects; } }
 
         /// <summary>The first active object of that name, or null.</summary>
         public static GameObject Find(string name)

@@ -43,8 +43,6 @@ namespace UnityEngine
 
         public string tag = "Untagged";
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -126,8 +124,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
 
         public Transform transform { get { return gameObject.transform; } }
-
-        public string tag { get { return gameObject.tag; } }
 
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 

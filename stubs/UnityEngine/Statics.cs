@@ -57,8 +57,6 @@ namespace UnityEngine
         public static float deltaTime { get; internal set; }
 
         public static float timeScale = 1f;
-
-        public static float time { get { return (float)Engine.now; } }
     }
 
     public enum NetworkReachability
@@ -85,9 +83,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random generator = new System.Random();
-
-        public static void InitState(int seed) { generator = new System.Random(seed); }
+        static readonly System.Random generator = new System.Random();
 
         /// <summary>The maximum is excluded.</summary>
         public static int Range(int min, int max) { return max <= min ? min : generator.Next(min, max); }

@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public Vector3 localPosition { get { return _localPosition; } set { _localPosition = value; } }
 
-        public Quaternion localRotation { get { return _localRotation; } set { _localRotation = value; } }
-
         public Vector3 position
         {
             get { return parentTransform == null ? _localPosition : parentTransform.position + parentTransform.rotation * _localPosition; }
