@@ -5,9 +5,12 @@ using UnityEngine;
 /// <summary>Plays the game through the start's own scenes and commands, with fresh PlayerPrefs.</summary>
 static class Game
 {
+    static string prefsFile;
+
     public static void Fresh()
     {
-        Engine.Reset(Path.GetTempFileName());
+        prefsFile = Path.GetTempFileName();
+        Engine.Reset(prefsFile);
         Scenes.Register();
     }
 
@@ -19,11 +22,18 @@ static class Game
         {
             PlayerPrefs.SetInt(key, value);
         }
-        Relaunch();
+        Start();
     }
 
-    /// <summary>A new launch that keeps the PlayerPrefs.</summary>
+    /// <summary>The game started again: what it saved is read back from its file.</summary>
     public static void Relaunch()
+    {
+        Engine.Reset(prefsFile);
+        Start();
+    }
+
+    /// <summary>The splash, then the menu.</summary>
+    public static void Start()
     {
         Engine.Load("Splash");
         Engine.Run(2.2f);

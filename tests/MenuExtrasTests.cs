@@ -82,7 +82,7 @@ public class MenuExtrasTests
     {
         Game.Fresh();
         Engine.Online = false;
-        Game.Relaunch();
+        Game.Start();
         Assert.False(Game.Shows("_MenuAdd"));
         Assert.Equal(0, PlayerPrefs.GetInt("MenuAd"));
     }

@@ -24,7 +24,7 @@ namespace UnityEngine
             {
                 string[] part = line.Split('\t');
                 if (part.Length != 3) continue;
-                values[part[1]] = part[0] == "f" ? float.Parse(part[2], CultureInfo.InvariantCulture) : int.Parse(part[2], CultureInfo.InvariantCulture);
+                values[part[1]] = part[0] == "f" ? (object)float.Parse(part[2], CultureInfo.InvariantCulture) : int.Parse(part[2], CultureInfo.InvariantCulture);
             }
         }
 
