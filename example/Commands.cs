@@ -158,22 +158,25 @@ public static class Commands
             return;
         }
         string seen = indent + t.gameObject.name;
-        if (t.GetComponent<UILabel>() != null)
-        {
-            seen += " \"" + t.GetComponent<UILabel>().text + "\"";
-        }
-        if (t.GetComponent<UISprite>() != null)
-        {
-            seen += " fill " + t.GetComponent<UISprite>().fillAmount.ToString("0.00", CultureInfo.InvariantCulture);
-        }
+        UILabel label = t.GetComponent<UILabel>();
+        UISprite sprite = t.GetComponent<UISprite>();
         UnityEngine.UI.Image image = t.GetComponent<UnityEngine.UI.Image>();
+        Default_script dino = t.GetComponent<Default_script>();
+        if (label != null)
+        {
+            seen += " \"" + label.text + "\"";
+        }
+        if (sprite != null)
+        {
+            seen += " fill " + sprite.fillAmount.ToString("0.00", CultureInfo.InvariantCulture);
+        }
         if (image != null)
         {
             seen += (image.enabled ? "" : " hidden") + " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture);
         }
-        if (t.GetComponent<Default_script>() != null)
+        if (dino != null)
         {
-            seen += " health " + t.GetComponent<Default_script>().Health_;
+            seen += " health " + dino.Health_;
         }
         Console.WriteLine(seen);
         for (int i = 0; i < t.childCount; i++)

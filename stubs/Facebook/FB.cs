@@ -69,12 +69,10 @@ namespace Facebook.Unity
 
         public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
-        static T Answer<T>(FacebookDelegate<T> callback, string asked) where T : IResult
+        static void Answer<T>(FacebookDelegate<T> callback, string asked) where T : IResult
         {
             Engine.Print("facebook: " + asked);
-            Result result = new Result { RawResult = asked + ": ok" };
-            if (callback != null) callback((T)(IResult)result);
-            return (T)(IResult)result;
+            if (callback != null) callback((T)(IResult)new Result { RawResult = asked + ": ok" });
         }
 
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
