@@ -16,11 +16,12 @@ public static class Commands
         {
             return;
         }
-        // A GUI label may hold spaces.
+        int shots = 1;
+        // A GUI label may hold spaces; a number that doesn't parse gets the usage line.
         switch (word[0] == "gui" && word.Length > 1 ? "gui" : word[0] + "/" + word.Length)
         {
-            case "wait/2":
-                Engine.Run(float.Parse(word[1], CultureInfo.InvariantCulture));
+            case "wait/2" when float.TryParse(word[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
+                Engine.Run(seconds);
                 break;
             case "tap/3":
                 Tap(word[1], word[2]);
@@ -34,8 +35,8 @@ public static class Commands
                 Engine.Frame();
                 break;
             case "shoot/2":
-            case "shoot/3":
-                Shoot(word[1], word.Length == 3 ? int.Parse(word[2]) : 1);
+            case "shoot/3" when int.TryParse(word[2], out shots):
+                Shoot(word[1], shots);
                 break;
             case "bullet/2":
                 Bullet(word[1]);
@@ -172,7 +173,8 @@ public static class Commands
         }
         if (image != null)
         {
-            seen += (image.enabled ? "" : " hidden") + " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture);
+            seen += (image.enabled ? "" : " hidden") + " fill " + image.fillAmount.ToString("0.00", CultureInfo.InvariantCulture)
+                + (image.overrideSprite != null ? " sprite \"" + image.overrideSprite.name + "\"" : "");
         }
         if (dino != null)
         {

@@ -93,6 +93,8 @@ public class MenuExtrasTests
         Game.Launch(("Bonus", 1));
         Assert.True(FB.IsInitialized);
         Assert.Equal(1, Game.Printed("facebook: app link"));
+        // The init finished after Start, and the app-link answer it asked for set the status.
+        Assert.Contains("Status: Success", Engine.GuiDrawn);
         Game.Do("tap FBExample facebookloginExample", "tap FBExample facebookshareExample");
         Assert.True(FB.IsLoggedIn);
         Assert.Equal(1, Game.Printed("facebook: share https://play.google.com/store/apps/details?id=com.dinosaurhunter2019"));
@@ -101,7 +103,6 @@ public class MenuExtrasTests
         Assert.Equal(2, Game.Printed("facebook: app link"));
         Assert.Equal(2, Game.Printed("facebook: deferred app link"));
         Assert.Equal(1, Game.Printed("facebook: refresh access token token-read"));
-        Assert.Contains("Status: Success", Engine.GuiDrawn);
     }
 
     [Fact]

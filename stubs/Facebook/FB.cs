@@ -1,6 +1,6 @@
-// Stand-in for the Facebook SDK (a sign-in service): every call is printed and succeeds at once;
-// logging in gives an access token, logging out takes it away, and the game was not opened from
-// an app link.
+// Stand-in for the Facebook SDK (a sign-in service): every call is printed and succeeds, init on
+// the next frame and the rest at once; logging in gives an access token, logging out takes it
+// away, and the game was not opened from an app link.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -78,8 +78,11 @@ namespace Facebook.Unity
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
         {
             Engine.Print("facebook: init " + AppId);
-            IsInitialized = true;
-            if (onInitComplete != null) onInitComplete();
+            Engine.NextFrame(() =>
+            {
+                IsInitialized = true;
+                if (onInitComplete != null) onInitComplete();
+            });
         }
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)

@@ -19,6 +19,7 @@ namespace UnityEngine
         static readonly List<Pending> invokes = new List<Pending>();
         static readonly List<Routine> routines = new List<Routine>();
         static readonly List<Pending> destroys = new List<Pending>();
+        static readonly List<Action> answers = new List<Action>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static string pendingScene, pendingGui;
         static bool loading, pendingClick;
@@ -59,6 +60,7 @@ namespace UnityEngine
             Scene = null;
             pendingScene = pendingGui = guiPressed = null;
             pendingClick = mouseDown = false;
+            answers.Clear();
             PlayerPrefs.Open(prefsFile);
             Advertisements.Advertisement.isInitialized = false;
             Facebook.Unity.FB.Reset();
@@ -73,6 +75,9 @@ namespace UnityEngine
         }
 
         internal static void RequestScene(string name) { pendingScene = name; }
+
+        /// <summary>An outside service answers at the start of the next frame, after the call returned.</summary>
+        internal static void NextFrame(Action answer) { answers.Add(answer); }
 
         public static void Click() { pendingClick = true; }
 
@@ -102,6 +107,10 @@ namespace UnityEngine
             guiPressed = pendingGui;
             pendingClick = false;
             pendingGui = null;
+
+            Action[] due = answers.ToArray();
+            answers.Clear();
+            foreach (Action answer in due) answer();
 
             List<MonoBehaviour> live = Running();
             foreach (MonoBehaviour b in live)
