@@ -68,7 +68,7 @@ public class Default_script : MonoBehaviour
 			GetComponent<Rigidbody> ().useGravity = true;
 			GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.None;
 			GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionX;
-			GetComponent<Rigidbody> ().constraints = RigidbodyConstraints.FreezePositionZ;
+			GetComponent<Rigidbody> ().constraints |= RigidbodyConstraints.FreezePositionZ;
 		}
 		if (GetComponent<Animator> ().GetCurrentAnimatorStateInfo (0).IsName ("Die"))
 		{

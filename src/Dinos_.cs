@@ -13,6 +13,8 @@ public class Dinos_ : MonoBehaviour {
 	}
 	void OnDisable()
 	{
+		// On unload or quit the UI object may be gone already.
+		if (GameObject.FindGameObjectWithTag ("UI") == null) return;
 		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino1.SetActive (false);
 		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_Dino2.SetActive (false);
 		GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts>().Mm_dino3.SetActive (false);

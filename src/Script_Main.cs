@@ -531,9 +531,10 @@ public class Script_Main : MonoBehaviour {
 		}
 
 		// Image clamps fillAmount to 0..1, so draining reaches exactly 0, and x-ray is switched
-		// off here.
+		// off here, with its press parity, so the next press switches it on.
 		if (XRay_Filler.GetComponent<Image> ().fillAmount == 0) {
 			X_ray_Node=false;
+			xray=0;
 		}
 
 			// The dino name label is shown only while the player's root object is active.
@@ -549,8 +550,8 @@ public class Script_Main : MonoBehaviour {
 
 
 	/// <summary>
-	/// This toggles x-ray on each press. xray holds the press parity, separately from X_ray_Node,
-	/// which Update can clear.
+	/// This toggles x-ray on each press. xray holds the press parity; Update clears it with
+	/// X_ray_Node when the meter runs out.
 	/// </summary>
 	public void Xary_() {
 		if(xray==0) {

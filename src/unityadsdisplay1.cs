@@ -33,6 +33,8 @@ public class unityadsdisplay1 : MonoBehaviour
 
     public void Loadads()
     {
+        // A second tap replaces the ad still waiting, so one request shows one ad.
+        StopAllCoroutines();
         StartCoroutine(ShowAdWhenReady());
 
     }

@@ -21,6 +21,8 @@ public class unityadsdisplay2 : MonoBehaviour
 
     public void Loadads()
     {
+        // A second tap replaces the ad still waiting, so one request shows one ad.
+        StopAllCoroutines();
         StartCoroutine(ShowAdWhenReady());
     }
 

@@ -24,6 +24,8 @@ public class unityadsdisplay3 : MonoBehaviour
 
     public void Loadads()
     {
+        // A second tap replaces the ad still waiting, so one request shows one ad.
+        StopAllCoroutines();
         StartCoroutine(ShowAdWhenReady());
     }
 

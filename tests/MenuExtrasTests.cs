@@ -1,5 +1,6 @@
 using System.IO;
 using Facebook.Unity;
+using Facebook.Unity.Example;
 using SA.Common.Models;
 using UnityEngine;
 using Xunit;
@@ -95,14 +96,29 @@ public class MenuExtrasTests
         Assert.Equal(1, Game.Printed("facebook: app link"));
         // The init finished after Start, and the app-link answer it asked for set the status.
         Assert.Contains("Status: Success", Engine.GuiDrawn);
-        Game.Do("tap FBExample facebookloginExample", "tap FBExample facebookshareExample");
+        // Not logged in yet: the share waits for the login's answer.
+        Game.Do("tap FBExample facebookshareExample", "tap FBExample facebookloginExample");
         Assert.True(FB.IsLoggedIn);
-        Assert.Equal(1, Game.Printed("facebook: share https://play.google.com/store/apps/details?id=com.dinosaurhunter2019"));
+        Assert.Equal(1, Game.Printed("facebook log: share https://play.google.com/store/apps/details?id=com.dinosaurhunter2019 \"Dinosaur Hunter 2019\": ok"));
         Game.Do("gui Log FB App Event", "gui Get App Link", "gui Fetch Deferred App Link", "gui Refresh Access Token");
         Assert.Equal(1, Game.Printed("facebook: app event achievement_unlocked (description=Clicked 'Log AppEvent' button)"));
         Assert.Equal(2, Game.Printed("facebook: app link"));
         Assert.Equal(2, Game.Printed("facebook: deferred app link"));
         Assert.Equal(1, Game.Printed("facebook: refresh access token token-read"));
+    }
+
+    [Fact]
+    public void FacebookLoginAndShareAskedBeforeInitWaitForIt()
+    {
+        Game.Fresh();
+        Engine.Load("MainMenu");
+        FBExample facebook = Game.Get<FBExample>("FBExample");
+        facebook.facebookloginExample();
+        facebook.facebookshareExample();
+        Engine.Run(0.1f);
+        Assert.Equal(2, Game.Printed("facebook log: login for read (public_profile, email, user_friends): ok"));
+        Assert.Equal(1, Game.Printed("facebook log: share https://play.google.com/store/apps/details?id=com.dinosaurhunter2019 \"Dinosaur Hunter 2019\": ok"));
+        Assert.Equal(0, Game.Printed("failed"));
     }
 
     [Fact]

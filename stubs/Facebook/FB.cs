@@ -1,6 +1,7 @@
-// Stand-in for the Facebook SDK (a sign-in service): every call is printed and succeeds, init on
-// the next frame and the rest at once; logging in gives an access token, logging out takes it
-// away, and the game was not opened from an app link.
+// Stand-in for the Facebook SDK (a sign-in service): every call is printed; init and login answer
+// on the next frame, the rest at once. A call made before init has finished fails, and so does a
+// share while nobody is logged in; the rest succeed. Logging in gives an access token, logging
+// out takes it away, and the game was not opened from an app link.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -32,7 +33,7 @@ namespace Facebook.Unity
 
     class Result : ILoginResult, IShareResult, IAccessTokenRefreshResult, IAppLinkResult
     {
-        public string Error { get { return null; } }
+        public string Error { get; set; }
         public string RawResult { get; set; }
         public string Url { get { return ""; } }
     }
@@ -69,10 +70,11 @@ namespace Facebook.Unity
 
         public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
-        static void Answer<T>(FacebookDelegate<T> callback, string asked) where T : IResult
+        static void Answer<T>(FacebookDelegate<T> callback, string asked, string error = null) where T : IResult
         {
-            Engine.Print("facebook: " + asked);
-            if (callback != null) callback((T)(IResult)new Result { RawResult = asked + ": ok" });
+            if (!IsInitialized) error = "FB.Init has not finished";
+            Engine.Print("facebook: " + asked + (error == null ? "" : " failed: " + error));
+            if (callback != null) callback((T)(IResult)new Result { RawResult = asked + ": " + (error ?? "ok"), Error = error });
         }
 
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity)
@@ -97,8 +99,18 @@ namespace Facebook.Unity
 
         static void LogIn(string kind, IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
         {
-            AccessToken.CurrentAccessToken = new AccessToken { TokenString = "token-" + kind };
-            Answer(callback, "login for " + kind + " (" + string.Join(", ", permissions) + ")");
+            string asked = "login for " + kind + " (" + string.Join(", ", permissions) + ")";
+            if (!IsInitialized)
+            {
+                Answer(callback, asked);
+                return;
+            }
+            // The login dialog answers on the next frame.
+            Engine.NextFrame(() =>
+            {
+                AccessToken.CurrentAccessToken = new AccessToken { TokenString = "token-" + kind };
+                Answer(callback, asked);
+            });
         }
 
         public static void LogOut()
@@ -111,7 +123,7 @@ namespace Facebook.Unity
 
         public static void ShareLink(Uri contentURL, string contentTitle, string contentDescription, Uri photoURL, FacebookDelegate<IShareResult> callback)
         {
-            Answer(callback, "share " + contentURL + " \"" + contentTitle + "\"");
+            Answer(callback, "share " + contentURL + " \"" + contentTitle + "\"", IsLoggedIn ? null : "not logged in");
         }
 
         public static void LogAppEvent(string logEvent, float? valueToSum, Dictionary<string, object> parameters)

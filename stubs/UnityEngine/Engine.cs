@@ -322,6 +322,8 @@ namespace UnityEngine
             return new Coroutine();
         }
 
+        internal static void StopRoutines(MonoBehaviour owner) { routines.RemoveAll(r => r.owner == owner); }
+
         static void Step(Routine r)
         {
             r.frame = frameNo;

@@ -163,6 +163,8 @@ namespace UnityEngine
             return Engine.StartRoutine(this, (IEnumerator)Engine.Call(this, methodName));
         }
 
+        public void StopAllCoroutines() { Engine.StopRoutines(this); }
+
         public static void print(object message) { Debug.Log(message); }
     }
 }

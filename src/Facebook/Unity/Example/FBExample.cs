@@ -52,12 +52,17 @@ namespace Facebook.Unity.Example
         {
         }
 
-        private void CallFBLogin()
+        private void CallFBLogin(Action onLoggedIn = null)
         {
             // Read and publish permissions go through separate login calls in the SDK, so they are
             // requested separately here.
             List<string> perms = new List<string>() { "public_profile", "email", "user_friends" };
-            FB.LogInWithReadPermissions(perms, this.HandleResult);
+            // Login answers asynchronously; onLoggedIn runs once it has succeeded.
+            FB.LogInWithReadPermissions(perms, result =>
+            {
+                this.HandleResult(result);
+                if (onLoggedIn != null && FB.IsLoggedIn) onLoggedIn();
+            });
         }
 
         private void CallFBLoginForPublish()
@@ -121,10 +126,9 @@ namespace Facebook.Unity.Example
             }
             else
             {
-                FB.Init(this.OnInitComplete, this.OnHideUnity);
+                // Login waits until init has completed.
+                FB.Init(() => { this.OnInitComplete(); CallFBLogin(); Status = "Login called"; }, this.OnHideUnity);
                 Status = "FB.Init() called with " + FB.AppId;
-                CallFBLogin();
-                Status = "Login called";
             }
         }
         /// <summary>
@@ -141,15 +145,13 @@ namespace Facebook.Unity.Example
                 }
                 else
                 {
-                    CallFBLogin();
-                    FB.ShareLink(new Uri(shareLink), shareTitle, shareDescription, new Uri(shareImage), this.HandleResult);
+                    CallFBLogin(() => FB.ShareLink(new Uri(shareLink), shareTitle, shareDescription, new Uri(shareImage), this.HandleResult));
                 }
             }
             else
             {
-                FB.Init(this.OnInitComplete, this.OnHideUnity);
-                CallFBLogin();
-                FB.ShareLink(new Uri(shareLink), shareTitle, shareDescription, new Uri(shareImage), this.HandleResult);
+                // Login waits until init has completed, and the share until login has.
+                FB.Init(() => { this.OnInitComplete(); CallFBLogin(() => FB.ShareLink(new Uri(shareLink), shareTitle, shareDescription, new Uri(shareImage), this.HandleResult)); }, this.OnHideUnity);
             }
         }
     }
