@@ -42,6 +42,13 @@ static class Game
     /// <summary>Opens GamePlay on a level (1 to 20) with the first gun, and presses Hunt.</summary>
     public static void Hunt(int level, params (string key, int value)[] prefs)
     {
+        Briefing(level, prefs);
+        Do("tap Static Hunt");
+    }
+
+    /// <summary>Opens GamePlay on a level (1 to 20) with the first gun, at its mission briefing.</summary>
+    public static void Briefing(int level, params (string key, int value)[] prefs)
+    {
         Fresh();
         PlayerPrefs.SetInt("Amrif", 1);
         PlayerPrefs.SetInt("SelGun", 1);
@@ -52,7 +59,6 @@ static class Game
         }
         Engine.Load("GamePlay");
         Engine.Frame();
-        Do("tap Static Hunt");
     }
 
     public static Script_Main Main { get { return Script_Main.Script_Main_Reference; } }

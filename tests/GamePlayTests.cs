@@ -7,12 +7,7 @@ public class GamePlayTests
     [Fact]
     public void BriefingShowsTheSavedLevelAndHuntStartsIt()
     {
-        Game.Fresh();
-        PlayerPrefs.SetInt("Amrif", 1);
-        PlayerPrefs.SetInt("SelGun", 1);
-        PlayerPrefs.SetInt("Lev", 4);
-        Engine.Load("GamePlay");
-        Engine.Frame();
+        Game.Briefing(5);
         Assert.True(Game.Shows("GrassMissioncam") && Game.Shows("GrassEnvi") && Game.Shows("dinos_6"));
         Assert.Single(Enumerable.Range(0, 48), i => Game.Shows("dinos_" + i));
         Assert.Equal("Level 5: hunt down all 5 dinosaurs", Game.Text("missionobj"));
