@@ -12,12 +12,12 @@ public class Default_script : MonoBehaviour
 	public float divisionpersent;
 	public bool Lev2;
 	public bool Lev6;
-	int i;
+	int xrayPart;
 	void Start () 
 	{
-		// Integer Random.Range excludes the maximum, so i is 0, 1 or 2, and Special_parts needs at
-		// least three entries.
-		i = Random.Range (0, 3);
+		// Integer Random.Range excludes the maximum, so xrayPart is 0, 1 or 2, and Special_parts
+		// needs at least three entries.
+		xrayPart = Random.Range (0, 3);
 	}
 	void Levelfail()
 	{
@@ -27,15 +27,13 @@ public class Default_script : MonoBehaviour
 	{
 		if (Script_Main.Script_Main_Reference.X_ray_Node) 
 		{
-			// This loop variable hides the field i; the line after the loop uses the field picked
-			// in Start.
 			for (int i = 0; i < Special_parts.Length; i++) 
 			{
 				Special_parts[i].SetActive(false);
 				Special_parts[i].GetComponent<MeshRenderer> ().enabled = true;
 			}
 			// In X-ray mode, only the one randomly chosen part stays active.
-			Special_parts[i].SetActive(true);
+			Special_parts[xrayPart].SetActive(true);
 			Body_Main.GetComponent<Renderer> ().material = Xraytexture;
 		} 
 		else

@@ -14,9 +14,8 @@ public class Lev10_Script : MonoBehaviour {
 	/// The flags latch so each one-time block runs in one frame only, even though its condition
 	/// stays true afterward.
 	/// </summary>
-	bool a;
-	bool b;
-	bool c;
+	bool secondWaveQueued;
+	bool levelDone;
     public bool can_Attack;
 	public int Number_Of_Dinos;
 	// Use this for initialization
@@ -43,8 +42,8 @@ public class Lev10_Script : MonoBehaviour {
 
 		// Unity's == reports a destroyed GameObject as null, so this fires once the first three
 		// have been destroyed.
-		if (Dino3 == null && Dino2 == null && Dino1 == null && !a) {
-			a = true;
+		if (Dino3 == null && Dino2 == null && Dino1 == null && !secondWaveQueued) {
+			secondWaveQueued = true;
 			// Gives input back to the player controller during the pause before the second wave.
 			GameObject.FindGameObjectWithTag ("Static").GetComponent <Script_Main> ().Player_ref.GetComponent<playercontroller> ().PlayerInput_Val = true;
 			// The second wave comes 10 s after the first wave is cleared. Called by name, so keep
@@ -52,9 +51,9 @@ public class Lev10_Script : MonoBehaviour {
 			Invoke ("On_Remain", 10);
 
 		}
-        if (Dino6 == null && Dino2 == null && Dino3 == null && Dino4 == null && Dino5 == null && Dino6 == null && !b)
+        if (Dino6 == null && Dino2 == null && Dino3 == null && Dino4 == null && Dino5 == null && Dino6 == null && !levelDone)
         {
-            b = true;
+            levelDone = true;
             // The completion UI opens 4 s later, after the pause button is hidden and the gun
             // reload has run.
             Invoke("Reload", 4);

@@ -9,7 +9,7 @@ public class Lev11_Script : MonoBehaviour
     public GameObject Dino2;
     public GameObject Dino3;
     public int Number_Of_Dinos;
-    bool a;
+    bool levelDone;
     // Use this for initialization
     void Start()
     {
@@ -32,8 +32,8 @@ public class Lev11_Script : MonoBehaviour
 
 
 		// Fires once when all three are destroyed. The completion screen opens 4 s later.
-		if (Dino1 == null && Dino2 == null && Dino3 == null && !a) {
-			a = true;
+		if (Dino1 == null && Dino2 == null && Dino3 == null && !levelDone) {
+			levelDone = true;
 			Invoke("Reload",4);
 			GetComponent<Script_Main>().pausebtn.SetActive(false);
 			GameObject.FindGameObjectWithTag ("Static").GetComponent <Script_Main> ().GunReload (GetComponent<Script_Main> ().gunval);

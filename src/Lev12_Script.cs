@@ -15,8 +15,8 @@ public class Lev12_Script : MonoBehaviour {
     public GameObject Dino7;
     public GameObject Camera1;
     public GameObject camera2;
-    bool a;
-    bool b;
+    bool secondWaveShown;
+    bool levelDone;
     public int Number_Of_Dinos;
     // Use this for initialization
     void Start () {
@@ -37,9 +37,9 @@ public class Lev12_Script : MonoBehaviour {
       
         // After the first wave the camera scripts are disabled so the fixed view (yaw -30 on the
         // body, zero on the camera) holds while Dino5 and Dino6 appear.
-        if (Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !a )
+        if (Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !secondWaveShown )
         {
-            a = true;
+            secondWaveShown = true;
            Camera1.GetComponent<playerrotate>().enabled = false;
             camera2.GetComponent<camerarotate>().enabled = false;
             Camera1.transform.rotation = Quaternion.Euler(0,-30,0);
@@ -55,9 +55,9 @@ public class Lev12_Script : MonoBehaviour {
 
         // Includes Dino7, so the level cannot finish before OnCam_scripts has spawned it and it
         // has been killed.
-        if (Dino7 == null && Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !b)
+        if (Dino7 == null && Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !levelDone)
         {
-            b = true;
+            levelDone = true;
             Invoke("Reload", 4);
             GetComponent<Script_Main>().pausebtn.SetActive(false);
             GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

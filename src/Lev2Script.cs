@@ -11,8 +11,8 @@ public class Lev2Script : MonoBehaviour
     public GameObject dino2;
     public GameObject Asset_;
     public GameObject Rocks_;
-    bool a1;
-    bool a2;
+    bool dino2Shown;
+    bool levelDone;
     public int Number_Of_Dinos;
     void Start()
     {
@@ -30,9 +30,9 @@ public class Lev2Script : MonoBehaviour
     void Update()
     {
 
-        if (Dino1 == null && !a1)
+        if (Dino1 == null && !dino2Shown)
         {
-            a1 = true;
+            dino2Shown = true;
             // The second dinosaur only appears once the first is destroyed, and starts in the
             // "Eat" animation state, which must exist in its Animator.
             dino2.SetActive(true);
@@ -42,9 +42,9 @@ public class Lev2Script : MonoBehaviour
         }
 
 		// This level uses a 3 s delay before the completion screen; the others use 4 s.
-		if (dino2 == null && Dino1 == null && !a2)
+		if (dino2 == null && Dino1 == null && !levelDone)
 		{
-			a2 = true;
+			levelDone = true;
 			GetComponent<Script_Main>().pausebtn.SetActive(false);
 			Invoke("Reload", 3);
 			GameObject.FindGameObjectWithTag ("Static").GetComponent <Script_Main> ().GunReload (GetComponent<Script_Main> ().gunval);

@@ -13,10 +13,10 @@ public class Lev5Script : MonoBehaviour
     public GameObject Dino3;
     public GameObject Dino4;
     public GameObject Dino5;
-    bool d1;
-    bool d2;
-    bool d3;
-    bool d4;
+    bool dino2Shown;
+    bool dino3Shown;
+    bool dino4Shown;
+    bool dino5Shown;
     bool Once;
     public int Number_Of_Dinos;
     #endregion
@@ -40,26 +40,26 @@ public class Lev5Script : MonoBehaviour
         #region Death_Manage
         // Each death activates the next one. Since destroyed objects compare equal to null, each
         // step waits for the previous kill.
-        if (Dino1 == null && !d1)
+        if (Dino1 == null && !dino2Shown)
         {
-            d1 = true;
+            dino2Shown = true;
             // If Dino2 were destroyed before it is enabled, the next step would fire in that same
             // frame. The chain has no check against this.
             Dino2.SetActive(true);
         }
-        if (Dino2 == null && !d2)
+        if (Dino2 == null && !dino3Shown)
         {
-            d2 = true;
+            dino3Shown = true;
             Dino3.SetActive(true);
         }
-        if (Dino3 == null && !d3)
+        if (Dino3 == null && !dino4Shown)
         {
-            d3 = true;
+            dino4Shown = true;
             Dino4.SetActive(true);
         }
-        if (Dino4 == null && !d4)
+        if (Dino4 == null && !dino5Shown)
         {
-            d4 = true;
+            dino5Shown = true;
             Dino5.SetActive(true);
         }
 

@@ -11,7 +11,7 @@ public class Lev6_Script : MonoBehaviour
     public GameObject Dino3;
     public GameObject Dino4;
     bool once;
-    bool a1;
+    bool levelDone;
     public int Number_Of_Dinos;
     void Start()
     {
@@ -41,9 +41,9 @@ public class Lev6_Script : MonoBehaviour
 
 		// The finish check needs Dino3 and Dino4 as well, so it cannot pass before Stop_ has
 		// spawned them.
-		if (Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !a1)
+		if (Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !levelDone)
 		{
-			a1 = true;
+			levelDone = true;
 			Invoke("Reload", 4);
 			GetComponent<Script_Main>().pausebtn.SetActive(false);
 			GameObject.FindGameObjectWithTag ("Static").GetComponent <Script_Main> ().GunReload (GetComponent<Script_Main> ().gunval);

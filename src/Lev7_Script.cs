@@ -11,9 +11,9 @@ public class Lev7_Script : MonoBehaviour
     public GameObject Dino3;
     public GameObject Dino4;
     public GameObject Dino5;
-    bool a;
-    bool b;
-    bool c;
+    bool dino3Queued;
+    bool dino4Shown;
+    bool dino5Shown;
     bool Once;
     public int Number_Of_Dinos;
     void Start()
@@ -33,9 +33,9 @@ public class Lev7_Script : MonoBehaviour
     void Update()
     {
 
-        if (Dino1 == null && Dino2 == null && !a)
+        if (Dino1 == null && Dino2 == null && !dino3Queued)
         {
-            a = true;
+            dino3Queued = true;
             
             // Dino3 appears 8 s after the first pair is cleared.
             Invoke("Wait", 8);
@@ -43,14 +43,14 @@ public class Lev7_Script : MonoBehaviour
         }
         // Dino3 stays inactive, not destroyed, until Wait runs, so this chain only starts once
         // Dino3 has been killed.
-        if (Dino3 == null && !b)
+        if (Dino3 == null && !dino4Shown)
         {
-            b = true;
+            dino4Shown = true;
             Dino4.SetActive(true);
         }
-        if (Dino4 == null && !c)
+        if (Dino4 == null && !dino5Shown)
         {
-            c = true;
+            dino5Shown = true;
             Dino5.SetActive(true);
         }
 

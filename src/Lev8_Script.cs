@@ -12,11 +12,9 @@ public class Lev8_Script : MonoBehaviour
     public GameObject Dino3;
     public GameObject Dino4;
     public GameObject Dino5;
-    bool a;
-    bool b;
-    bool c;
-    bool d;
-    bool e;
+    bool dino2Shown;
+    bool lastThreeQueued;
+    bool levelDone;
     public int Number_Of_Dinos;
     public GameObject _Asset1;
     public GameObject _Asset2;
@@ -43,15 +41,15 @@ public class Lev8_Script : MonoBehaviour
     void Update()
     {
 
-        if (Dino1 == null && !a)
+        if (Dino1 == null && !dino2Shown)
         {
-            a = true;
+            dino2Shown = true;
             Dino2.SetActive(true);
         }
         // Dino2 only exists after Dino1 dies, so this check follows the first kill.
-        if (Dino2 == null && !b)
+        if (Dino2 == null && !lastThreeQueued)
         {
-            b = true;
+            lastThreeQueued = true;
             GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().Player_ref.GetComponent<playercontroller>().PlayerInput_Val = true;
             // The last three dinosaurs appear 11 s after the second kill.
             Invoke("Next_dinos", 11);
@@ -60,10 +58,10 @@ public class Lev8_Script : MonoBehaviour
 
 
 
-        // Flag e latches the completion step; the flags c and d are never read.
-        if (Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !e)
+        // levelDone latches the completion step.
+        if (Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null && !levelDone)
         {
-            e = true;
+            levelDone = true;
             Invoke("Reload", 4);
             GetComponent<Script_Main>().pausebtn.SetActive(false);
             GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

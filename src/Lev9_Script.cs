@@ -11,12 +11,11 @@ public class Lev9_Script : MonoBehaviour {
 	public GameObject Aim4;
 	public GameObject Aim5;
 	public GameObject Aim6;
-	bool _Aim1;
-	bool _Aim2;
-	bool _Aim3;
-	bool _Aim4;
-	bool _Aim5;
-	bool _Aim6;
+	bool aim2Shown;
+	bool aim3Shown;
+	bool aim4Shown;
+	bool aim5Shown;
+	bool aim6Shown;
     bool Once;
     public GameObject Dinosaur;
     public int Number_Of_Dinos;
@@ -40,18 +39,18 @@ public class Lev9_Script : MonoBehaviour {
 
 		
         // Each target appears only after the previous one is destroyed. Aim1 is enabled in Start.
-        if (Aim1 == null && !_Aim1)
+        if (Aim1 == null && !aim2Shown)
         {
-            _Aim1 = true;
+            aim2Shown = true;
             Aim2.SetActive(true);
         }
 
 
 
 
-        if (Aim2 == null && !_Aim2)
+        if (Aim2 == null && !aim3Shown)
         {
-            _Aim2 = true;
+            aim3Shown = true;
             Aim3.SetActive(true);
         }
 
@@ -61,9 +60,9 @@ public class Lev9_Script : MonoBehaviour {
 
 
 
-        if (Aim3 == null && !_Aim3)
+        if (Aim3 == null && !aim4Shown)
         {
-            _Aim3 = true;
+            aim4Shown = true;
             Aim4.SetActive(true);
         }
 
@@ -72,15 +71,15 @@ public class Lev9_Script : MonoBehaviour {
 
 
 
-        if (Aim4 == null && !_Aim4)
+        if (Aim4 == null && !aim5Shown)
         {
-            _Aim4 = true;
+            aim5Shown = true;
             Aim5.SetActive(true);
         }
 
-        if (Aim5 == null && !_Aim5)
+        if (Aim5 == null && !aim6Shown)
         {
-            _Aim5 = true;
+            aim6Shown = true;
             Aim6.SetActive(true);
         }
 

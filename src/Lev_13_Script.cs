@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Lev_13_Script : MonoBehaviour
 {
-    bool Var_1 = false, Var_2 = false, Var_3 = false;
+    bool secondWaveShown = false, levelDone = false;
     public GameObject Dino1;
     public GameObject Dino2;
     public GameObject Dino3;
@@ -31,13 +31,13 @@ public class Lev_13_Script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Second wave, once only: when both opening dinosaurs are gone, Var_1 latches so Dino3 to
-        // Dino6 are activated a single time.
+        // Second wave, once only: when both opening dinosaurs are gone, secondWaveShown latches so
+        // Dino3 to Dino6 are activated a single time.
         if (Dino1 == null && Dino2 == null)
         {
-            if (Var_1 == false)
+            if (secondWaveShown == false)
             {
-                Var_1 = true;
+                secondWaveShown = true;
                 Dino3.SetActive(true);
                 Dino4.SetActive(true);
                 Dino5.SetActive(true);
@@ -45,18 +45,18 @@ public class Lev_13_Script : MonoBehaviour
             }
         }
 
-        // The level ends only when all six slots are null; Var_3 stops Reload being scheduled
+        // The level ends only when all six slots are null; levelDone stops Reload being scheduled
         // again on later frames.
         if (Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_3 == false)
+            if (levelDone == false)
             {
                 // The completion screen opens 4 seconds after the last kill, and the pause button
                 // is hidden at once so the game cannot be paused in that gap.
                 Invoke("Reload", 4f);
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);
-                Var_3 = true;
+                levelDone = true;
             }
         }
         // Rewritten every frame, for example "3/6", so Number_Of_Dinos must match the total

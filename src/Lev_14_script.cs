@@ -12,7 +12,7 @@ public class Lev_14_script : MonoBehaviour
     public GameObject Dino5;
     public GameObject Dino6;
     public GameObject Dino7;
-    bool Var_1 = false, Var_2 = false, Var_3 = false;
+    bool secondWaveQueued = false, levelDone = false;
     public int Number_Of_Dinos;
 
     public GameObject Camera1;
@@ -39,9 +39,9 @@ public class Lev_14_script : MonoBehaviour
         // rotation so the scene plays from a fixed view.
         if (Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_1 == false)
+            if (secondWaveQueued == false)
             {
-                Var_1 = true;
+                secondWaveQueued = true;
                 Camera1.GetComponent<playerrotate>().enabled = false;
                 camera2.GetComponent<camerarotate>().enabled = false;
                 Camera1.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
@@ -58,9 +58,9 @@ public class Lev_14_script : MonoBehaviour
         // pass until Cam_On has released and they are killed.
         if (Dino7 == null && Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_3 == false)
+            if (levelDone == false)
             {
-                Var_3 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

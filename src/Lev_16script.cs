@@ -11,7 +11,7 @@ public class Lev_16script : MonoBehaviour
     public GameObject Dino4;
     public GameObject Dino5;
     public GameObject Dino6;
-    bool Var_1 = false, Var_2 = false, Var_3 = false;
+    bool secondWaveQueued = false, levelDone = false;
     public int Number_Of_Dinos;
 
     public GameObject Camera1;
@@ -38,9 +38,9 @@ public class Lev_16script : MonoBehaviour
         // the timed scene.
         if (Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_1 == false)
+            if (secondWaveQueued == false)
             {
-                Var_1 = true;
+                secondWaveQueued = true;
                 Camera1.GetComponent<playerrotate>().enabled = false;
                 camera2.GetComponent<camerarotate>().enabled = false;
                 Camera1.transform.rotation = Quaternion.Euler(0f, 0f, 0f);
@@ -53,12 +53,12 @@ public class Lev_16script : MonoBehaviour
             }
         }
 
-        // Var_2 is the latch here, so the completion Invoke is scheduled only once.
+        // levelDone is the latch here, so the completion Invoke is scheduled only once.
         if (Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_2 == false)
+            if (levelDone == false)
             {
-                Var_2 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

@@ -13,7 +13,7 @@ public class Lev_17script : MonoBehaviour
     public GameObject Dino6;
     public GameObject Dino7;
 
-    bool Var_1 = false, Var_2 = false;
+    bool secondWaveShown = false, levelDone = false;
     public int Number_Of_Dinos;
     // Start is called before the first frame update
     void Start()
@@ -34,9 +34,9 @@ public class Lev_17script : MonoBehaviour
         // 40 and 50 seconds after that kill.
         if (Dino1 == null && Dino2 == null)
         {
-            if (Var_1 == false)
+            if (secondWaveShown == false)
             {
-                Var_1 = true;
+                secondWaveShown = true;
                 Dino6.SetActive(true);
                 Dino7.SetActive(true);
                 // The delays run from the second-wave trigger, not from level start, and they fire
@@ -51,9 +51,9 @@ public class Lev_17script : MonoBehaviour
         // before the 50 second spawn.
         if (Dino7 == null && Dino6 == null && Dino5 == null && Dino4 == null && Dino3 == null && Dino2 == null && Dino1 == null)
         {
-            if (Var_2 == false)
+            if (levelDone == false)
             {
-                Var_2 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

@@ -7,9 +7,8 @@ using UnityEngine;
 public class Lev_18_Script : MonoBehaviour
 {
     public GameObject[] AllDinos;
-    bool Var_1 = false, Var_2 = false;
+    bool secondWaveQueued = false, levelDone = false;
     public int Number_Of_Dinos;
-    bool Var_3 = false;
     public GameObject Camera1;
     public GameObject camera2;
     // Start is called before the first frame update
@@ -32,9 +31,9 @@ public class Lev_18_Script : MonoBehaviour
         // unlike levels 14 to 16.
         if (AllDinos[0] == null && AllDinos[1] == null && AllDinos[2] == null)
         {
-            if (Var_1 == false)
+            if (secondWaveQueued == false)
             {
-                Var_1 = true;
+                secondWaveQueued = true;
                 Camera1.GetComponent<playerrotate>().enabled = false;
                 camera2.GetComponent<camerarotate>().enabled = false;
 
@@ -50,9 +49,9 @@ public class Lev_18_Script : MonoBehaviour
         // already rule out an end before the second wave.
         if (AllDinos[8] == null && AllDinos[7] == null && AllDinos[6] == null && AllDinos[5] == null && AllDinos[4] == null && AllDinos[3] == null)
         {
-            if (Var_2 == false)
+            if (levelDone == false)
             {
-                Var_2 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().GunReload(GetComponent<Script_Main>().gunval);

@@ -6,9 +6,9 @@ using UnityEngine;
 public class Lev_19Script : MonoBehaviour
 {
     public GameObject[] Dinos;
-    bool Var_1 = false, Var_2 = false;
+    bool secondWaveQueued = false;
     public int Number_Of_Dinos;
-    bool Var_3 = false;
+    bool levelDone = false;
     public GameObject Camera1;
     public GameObject camera2;
     // Start is called before the first frame update
@@ -30,13 +30,13 @@ public class Lev_19Script : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // All six opening dinosaurs must be gone; Var_1 then latches so the scene and the OnRest
-        // Invoke start once.
+        // All six opening dinosaurs must be gone; secondWaveQueued then latches so the scene and the
+        // OnRest Invoke start once.
         if (Dinos[0] == null && Dinos[1] == null && Dinos[2] == null && Dinos[3] == null && Dinos[4] == null && Dinos[5] == null)
         {
-            if (Var_1 == false)
+            if (secondWaveQueued == false)
             {
-                Var_1 = true;
+                secondWaveQueued = true;
                 Camera1.GetComponent<playerrotate>().enabled = false;
                 camera2.GetComponent<camerarotate>().enabled = false;
 
@@ -53,9 +53,9 @@ public class Lev_19Script : MonoBehaviour
         // which blocks an early finish.
         if (Dinos[9] == null && Dinos[8] == null && Dinos[7] == null && Dinos[6] == null && Dinos[0] == null && Dinos[1] == null && Dinos[2] == null && Dinos[3] == null && Dinos[4] == null && Dinos[5] == null)
         {
-            if (Var_3 == false)
+            if (levelDone == false)
             {
-                Var_3 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
 
                 GetComponent<Script_Main>().pausebtn.SetActive(false);

@@ -6,10 +6,10 @@ using UnityEngine;
 public class Lev_20script : MonoBehaviour
 {
     public GameObject[] Dinos_;
-    bool Var_1 = false, Var_2 = false;
+    bool dino2Shown = false, secondWaveQueued = false;
     public int Number_Of_Dinos;
-    bool Var_3 = false;
-    bool Var_4 = false;
+    bool dinos7And8Shown = false;
+    bool levelDone = false;
 
     public GameObject Camera1;
     public GameObject camera2;
@@ -36,9 +36,9 @@ public class Lev_20script : MonoBehaviour
         // Dinos_[1] has also been killed.
         if (Dinos_[0] == null && Dinos_[1] == null && Dinos_[2] == null && Dinos_[3] == null && Dinos_[4] == null)
         {
-            if (Var_2 == false)
+            if (secondWaveQueued == false)
             {
-                Var_2 = true;
+                secondWaveQueued = true;
                 Camera1.GetComponent<playerrotate>().enabled = false;
                 camera2.GetComponent<camerarotate>().enabled = false;
 
@@ -52,20 +52,20 @@ public class Lev_20script : MonoBehaviour
             }
         }
 
-        // Var_1 is the latch for this trigger, and it fires when Dinos_[1] alone dies, whatever
+        // dino2Shown is the latch for this trigger, and it fires when Dinos_[1] alone dies, whatever
         // the state of the others.
-        if (Var_1 == false && Dinos_[1] == null)
+        if (dino2Shown == false && Dinos_[1] == null)
         {
-            Var_1 = true;
+            dino2Shown = true;
             Dinos_[2].SetActive(true);
         }
         // Indices 5 and 6 are only activated in Rest_On, and before that they are non-null, so
         // this wave of 7 and 8 always follows the scene.
         if (Dinos_[5] == null && Dinos_[6] == null)
         {
-            if (Var_3 == false)
+            if (dinos7And8Shown == false)
             {
-                Var_3 = true;
+                dinos7And8Shown = true;
                 Dinos_[7].SetActive(true);
                 Dinos_[8].SetActive(true);
             }
@@ -74,9 +74,9 @@ public class Lev_20script : MonoBehaviour
         // killed.
         if (Dinos_[9] == null && Dinos_[8] == null && Dinos_[7] == null && Dinos_[6] == null && Dinos_[5] == null && Dinos_[4] == null && Dinos_[3] == null && Dinos_[2] == null && Dinos_[1] == null && Dinos_[0] == null)
         {
-            if (Var_4 == false)
+            if (levelDone == false)
             {
-                Var_4 = true;
+                levelDone = true;
                 Invoke("Reload", 4f);
 
                 GetComponent<Script_Main>().pausebtn.SetActive(false);
