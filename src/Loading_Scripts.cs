@@ -13,7 +13,7 @@ public class Loading_Scripts : MonoBehaviour {
     void Start()
     {
         // Facts must hold at least one entry, or this index is out of range.
-        facts_text.GetComponent<UILabel>().text = Facts[Random.Range(0, Facts.Length)].ToString();
+        facts_text.GetComponent<UILabel>().text = Facts[Random.Range(0, Facts.Length)];
         // The integer Random.Range excludes 3, so the pause starts after 1 or 2 seconds.
         Invoke("Stop_",  Random.Range(1,3));
     }

@@ -35,7 +35,7 @@ public class MissionObj_Script : MonoBehaviour {
             GrassMissioncam.SetActive(true);
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[0].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[0].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[0];
         }
         // level2
         else if (PlayerPrefs.GetInt("Lev") == 1)
@@ -43,7 +43,7 @@ public class MissionObj_Script : MonoBehaviour {
             GrassMissioncam.SetActive(true);
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[1].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[1].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[1];
             
         }
         // level3
@@ -54,7 +54,7 @@ public class MissionObj_Script : MonoBehaviour {
             GetComponent<Script_Main>().DesertEnvi.SetActive(true);
             dinos[2].SetActive(true);
             dinos[3].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[2].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[2];
         }
 
         // level4
@@ -66,7 +66,7 @@ public class MissionObj_Script : MonoBehaviour {
             GetComponent<Script_Main>().SnowParticle_.SetActive(true);
             dinos[4].SetActive(true);
             dinos[5].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[3].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[3];
         }
 
         // level5
@@ -75,7 +75,7 @@ public class MissionObj_Script : MonoBehaviour {
             GrassMissioncam.SetActive(true);
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[6].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[4].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[4];
         }
 
         // level6
@@ -84,7 +84,7 @@ public class MissionObj_Script : MonoBehaviour {
             GrassMissioncam.SetActive(true);
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[7].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[5].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[5];
         }
 
         // level7
@@ -95,7 +95,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[8].SetActive(true);
             dinos[9].SetActive(true);
             dinos[10].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[6].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[6];
         }
 
         // level8
@@ -107,7 +107,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[12].SetActive(true);
             dinos[11].SetActive(true);
             dinos[13].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[7].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[7];
         }
 
         // level9
@@ -116,7 +116,7 @@ public class MissionObj_Script : MonoBehaviour {
             GrassMissioncam.SetActive(true);
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[14].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[8].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[8];
         }
 
         // level10
@@ -127,7 +127,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[15].SetActive(true);
             dinos[16].SetActive(true);
             dinos[17].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[9].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[9];
         }
 
         // level11
@@ -137,7 +137,7 @@ public class MissionObj_Script : MonoBehaviour {
             GetComponent<Script_Main>().GrassEnvi.SetActive(true);
             dinos[18].SetActive(true);
             dinos[19].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[10].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[10];
         }
 
         // level12
@@ -148,7 +148,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[20].SetActive(true);
             dinos[21].SetActive(true);
             dinos[22].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[11].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[11];
         }
 
         // level13
@@ -161,7 +161,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[23].SetActive(true);
             dinos[24].SetActive(true);
             dinos[25].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[12].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[12];
         }
 
         // level14
@@ -172,7 +172,7 @@ public class MissionObj_Script : MonoBehaviour {
             GetComponent<Script_Main>().DesertEnvi.SetActive(true);
             dinos[26].SetActive(true);
             dinos[27].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[13].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[13];
         }
 
         // level15
@@ -184,7 +184,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[28].SetActive(true);
             dinos[29].SetActive(true);
             dinos[30].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[14].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[14];
         }
 
         // level16
@@ -196,7 +196,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[31].SetActive(true);
             dinos[32].SetActive(true);
             dinos[33].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[15].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[15];
         }
 
         // level17
@@ -209,7 +209,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[35].SetActive(true);
             dinos[36].SetActive(true);
             dinos[37].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[16].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[16];
         }
 
         // level18
@@ -221,7 +221,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[38].SetActive(true);
             dinos[39].SetActive(true);
             dinos[40].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[17].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[17];
         }
 
         // level19
@@ -233,7 +233,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[41].SetActive(true);
             dinos[42].SetActive(true);
             dinos[43].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[18].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[18];
         }
 
         // level20
@@ -246,7 +246,7 @@ public class MissionObj_Script : MonoBehaviour {
             dinos[45].SetActive(true);
             dinos[46].SetActive(true);
             dinos[47].SetActive(true);
-            missionobj.GetComponent<UILabel>().text = Mission_Obj_[19].ToString();
+            missionobj.GetComponent<UILabel>().text = Mission_Obj_[19];
         }
     }
 

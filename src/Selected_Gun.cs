@@ -114,7 +114,7 @@ public class Selected_Gun : MonoBehaviour
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
 				// The price shown is only label text; nothing in this method charges it.
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "5000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "5000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				// Ad-unlock progress is stored as a float used directly as fill, so it must stay
 				// within 0 to 1; a missing key shows an empty bar.
@@ -130,7 +130,7 @@ public class Selected_Gun : MonoBehaviour
 			} else {
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "6000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "6000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G2");
 			}
@@ -143,7 +143,7 @@ public class Selected_Gun : MonoBehaviour
 			} else {
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "7500".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "7500";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G3");
 			}
@@ -156,7 +156,7 @@ public class Selected_Gun : MonoBehaviour
 			} else {
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "8500".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "8500";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G4");
 			}
@@ -171,7 +171,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "10000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "10000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G5");
 			}
@@ -186,7 +186,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "12000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "12000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G6");
 			}
@@ -201,7 +201,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "13000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "13000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G7");
 			}
@@ -216,7 +216,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "13500".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "13500";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G8");
 			}
@@ -232,7 +232,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "14000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "14000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G9");
 			}
@@ -247,7 +247,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "14500".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "14500";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G10");
 			}
@@ -262,7 +262,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "15000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "15000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G11");
 			}
@@ -277,7 +277,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "15500".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "15500";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G12");
 			}
@@ -292,7 +292,7 @@ public class Selected_Gun : MonoBehaviour
 				
 				GameObject.FindGameObjectWithTag ("UI").GetComponent<Ui_Scripts> ().ureGunselectionWrong = false;
 				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.SetActive (true);
-				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "16000".ToString ();
+				Ui_Scripts.ui_Scri_ref.Cost_gun_btn.transform.GetChild (0).GetComponent<UILabel> ().text = "16000";
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.SetActive (true);
 				Ui_Scripts.ui_Scri_ref.watchtoUnlock.transform.GetChild (0).GetComponent<UISprite> ().fillAmount = PlayerPrefs.GetFloat ("G13");
 			}

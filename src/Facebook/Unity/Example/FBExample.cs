@@ -84,7 +84,6 @@ namespace Facebook.Unity.Example
         {
             this.Status = "Success - Check log for details";
             this.LastResponse = "Success Response: OnInitComplete Called\n";
-            string message = string.Format("OnInitCompleteCalled IsLoggedIn='{0}' IsInitialized='{1}'", FB.IsLoggedIn, FB.IsInitialized);
 
             FB.GetAppLink(this.HandleResult);
             FB.Mobile.FetchDeferredAppLinkData(this.DeepLinkCallback);
