@@ -65,12 +65,12 @@ public static partial class Scenes
         mission.Snow_Missioncam = Make("Snow_Missioncam", null, false);
         mission.missionobj = Label("missionobj", Make("MissionPanel"), "");
         mission.dinos = new GameObject[48];
-        for (int i = 0; i < 48; i++)
+        for (int i = 0; i < mission.dinos.Length; i++)
         {
             mission.dinos[i] = Make("dinos_" + i, new Vector3(8 * (i % 4), 0, 30), null, false);
             mission.dinos[i].AddComponent<Animator>();
         }
-        mission.Mission_Obj_ = new string[20];
+        mission.Mission_Obj_ = new string[Levels.Length];
 
         main.GrassEnvi = Make("GrassEnvi", null, false);
         main.SnowEnvi = Make("SnowEnvi", null, false);
@@ -80,8 +80,8 @@ public static partial class Scenes
         main.DirectionLight_.AddComponent<Light>();
         main.NormalColor = new Color(1f, 0.95f, 0.85f);
         main.XrayModeColor = new Color(0.3f, 0.6f, 1f);
-        main.Places = new GameObject[20];
-        for (int i = 0; i < 20; i++)
+        main.Places = new GameObject[Levels.Length];
+        for (int i = 0; i < Levels.Length; i++)
         {
             main.Places[i] = Make("Places_" + i, new Vector3(1000 * i, 0, 0));
         }
@@ -94,8 +94,8 @@ public static partial class Scenes
         GameObject camera = Make("camera2", Make("Head", player));
         camera.AddComponent<camerarotate>().enabled = false;
         main.Player_ref = player;
-        main.ActualGuns = new GameObject[14];
-        for (int i = 0; i < 14; i++)
+        main.ActualGuns = new GameObject[GunNames.Length];
+        for (int i = 0; i < GunNames.Length; i++)
         {
             main.ActualGuns[i] = Make("ActualGuns_" + i, camera);
             AddShooter(main.ActualGuns[i], i);
@@ -159,7 +159,7 @@ public static partial class Scenes
         fail.p3 = Make("p3", failBar.Level_Fail_, false);
         Make("unityadsdisplay3", failBar.Level_Fail_).AddComponent<unityadsdisplay3>();
 
-        for (int level = 1; level <= 20; level++)
+        for (int level = 1; level <= Levels.Length; level++)
         {
             AddLevel(stat, level, main.Places[level - 1].transform.position, mission);
         }

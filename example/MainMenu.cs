@@ -60,7 +60,7 @@ public static partial class Scenes
         ui.Mm_dino3.GetComponent<MainMenu_Anim>().nextDino = ui.Mm_dino1;
 
         // Level select: a level button is open while its unlock sprite shows.
-        for (int i = 0; i < 20; i++)
+        for (int i = 0; i < Levels.Length; i++)
         {
             Self_Unlock level = Make("Level" + (i + 1), levels).AddComponent<Self_Unlock>();
             level.mylevnum = i;
@@ -77,10 +77,10 @@ public static partial class Scenes
         ui.GunSelectionShooter = Make("GunSelectionShooter", null, false);
         ui.Camera_Ui = Make("Camera_Ui");
         ui.All_Gun_Names = GunNames;
-        ui.AllGuns_ = new GameObject[14];
-        ui.gunplaces = new GameObject[14];
-        ui.Gunssprites = Many("Gunssprites", 14, guns, false);
-        for (int i = 0; i < 14; i++)
+        ui.AllGuns_ = new GameObject[GunNames.Length];
+        ui.gunplaces = new GameObject[GunNames.Length];
+        ui.Gunssprites = Many("Gunssprites", GunNames.Length, guns, false);
+        for (int i = 0; i < GunNames.Length; i++)
         {
             ui.AllGuns_[i] = Make("AllGuns_" + i, ui.GunSelectionShooter, i == 0);
             AddShooter(ui.AllGuns_[i], i);
