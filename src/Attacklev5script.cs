@@ -48,8 +48,8 @@ public class Attacklev5script : MonoBehaviour
             }
             // Runs whether or not attack_ is set, so any approach within 5 units of the player
             // also fails the level.
-            float dis1 = Vector3.Distance(gameObject.transform.position, _Player.transform.position);
-            if (dis1 < 5f)
+            float playerDis = Vector3.Distance(gameObject.transform.position, _Player.transform.position);
+            if (playerDis < 5f)
             {
                 GameObject.FindGameObjectWithTag("Static").GetComponent<Script_Main>().LevelFail_Uifun();
             }

@@ -8,7 +8,7 @@ public class MainMenu_Anim : MonoBehaviour {
 
     private float dis;
     bool Once;
-    bool once2;
+    bool walkingToPlayer;
 
     public Transform mytrans;
     public Vector3 pos;
@@ -28,7 +28,7 @@ public class MainMenu_Anim : MonoBehaviour {
             gameObject.transform.eulerAngles = rot;
 
             Once = false;
-            once2 = false;
+            walkingToPlayer = false;
         }
     }
 
@@ -59,9 +59,9 @@ public class MainMenu_Anim : MonoBehaviour {
 
         }
 
-        if(GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Last") && !once2)
+        if(GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName("Last") && !walkingToPlayer)
         {
-            once2 = true;
+            walkingToPlayer = true;
             // The dinosaur is hidden 9 seconds after the "Last" state begins, while it walks
             // toward Gob_player.
             Invoke("DisableOwn", 9);
@@ -71,7 +71,7 @@ public class MainMenu_Anim : MonoBehaviour {
             nextDino.SetActive(true);
         }
 
-        if(once2)
+        if(walkingToPlayer)
         {
             transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(Gob_player.transform.position - transform.position), Time.deltaTime * 0.2f);
             // The small Lerp factor covers a fraction of the remaining gap each frame, so the
