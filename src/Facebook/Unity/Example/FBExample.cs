@@ -14,7 +14,7 @@ namespace Facebook.Unity.Example
         string shareTitle = "Dinosaur Hunter 2019";
         // The title of the story
         string shareDescription = "Hunt the Tyrannosaurus-rex";
-        // A description0 of the story
+        // A description of the story
         string shareImage = "https://lh3.googleusercontent.com/94TGJ-MlklMXvIoD3o3e6XbAWrnlwf49fIDJomDxVXtfLQgzydnZH_7rNbPnYudDzA";
         // An image to be used by the story
 
